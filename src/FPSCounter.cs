@@ -54,7 +54,7 @@ public class FPSCounter : MonoBehaviour
         if (time >= 1f) {
             fpsText.text = string.Format("{0} fps", count);
             time = 0f; 
-            count = -1;
+            count = 0;
         }
         time += Time.deltaTime;
         count ++;
